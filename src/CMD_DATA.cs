@@ -1,6 +1,6 @@
 namespace E181_Zigbee_Setting_V0._01
 {
-    class CMD_DATA
+    public class CMD_DATA
     {
 
         /*-----------CMD------------*/

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace E181_Zigbee_Setting_V0._01
 {
-    class DATAPRO
+    public class DATAPRO
     {
         //透传指令添加
         public byte[] cmdAdd(byte a, byte b, byte[] c)
