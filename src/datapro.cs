@@ -168,7 +168,7 @@ namespace E181_Zigbee_Setting_V0._01
             string r = "";
             for (int i = 0; i < b.Length; i++)
             {
-                r += b[i].ToString();
+                r += b[i].ToString() + " ";
             }
             string[] blocks = r.Trim().Split(new char[] { ' ' });
             char[] chars = new char[blocks.Length];

@@ -54,6 +54,12 @@ namespace E181_Zigbee_Setting_V0._01
         }
 
         [Fact]
+        public void HexStringToASCIIGivesOneCharacterPerByte()
+        {
+            Assert.Equal("Hi!", pro.HexStringToASCII("48 69 21"));
+        }
+
+        [Fact]
         public void ConcatBytesJoinsArraysOfDifferentLengths()
         {
             Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 },
