@@ -13,23 +13,20 @@ namespace E181_Zigbee_Setting_V0._01
             // Builds a frame as FE, len, a, b, c..., AA. A null c gives a frame with only the two
             // code bytes.
             byte[] conCmd;
-            byte[] d;
             if (c != null)
             {
                 conCmd = new byte[c.Length + 2];  // 创建新数组用来装转换后的数据
                 conCmd[0] = a;
                 conCmd[1] = b;
                 c.CopyTo(conCmd, 2);              //把数组c的数据装入转换后的数组
-                d = dateAdd(conCmd);
-                return d;
+                return dateAdd(conCmd);
             }
             else
             {
                 conCmd = new byte[2];   // 创建新数组用来装转换后的数据
                 conCmd[0] = a;
                 conCmd[1] = b;
-                d = dateAdd(conCmd);
-                return d;
+                return dateAdd(conCmd);
             }
         }
 
