@@ -52,15 +52,13 @@ namespace E181_Zigbee_Setting_V0._01
         /// </summary>
         public byte[] dateAdd(byte[] data)
         {
-            byte xor = 0xaa;
             byte[] packData = new byte[data.Length + 3]; //创建新数组用来装转换后的数据
             packData[0] = 0xfe;                          //包头
             for (int i = 0; i < data.Length; i++)        //把传入的数组内容复制到新数组中
             {
                 packData[i + 2] = data[i];
             }
-            xor = 0xaa;                                   //包尾固定值
-            packData[packData.Length - 1] = xor;         //最后一位数据
+            packData[packData.Length - 1] = 0xaa;        //包尾固定值, 最后一位数据
             // The cast keeps only the low 8 bits, so the length byte wraps once the payload passes
             // 254 bytes.
             packData[1] = (byte)(packData.Length - 2);   //有效数据长度值位置
