@@ -4,12 +4,12 @@ namespace E181_Zigbee_Setting_V0._01
     {
 
         /*-----------CMD------------*/
+        /// <summary>
+        /// Members of these enums are cast to a byte and sent as command codes, so changing a
+        /// value changes what goes on the wire.
+        /// </summary>
         public enum CMD_TYPE
         {
-            /// <summary>
-            /// Members of these enums are cast to a byte and sent as command codes, so changing a
-            /// value changes what goes on the wire.
-            /// </summary>
             TYPE_CFG = 0,//配置
             TYPE_DATA_CFG = 1,
             TYPE_DEAL_CFG = 2,
